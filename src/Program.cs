@@ -45,8 +45,8 @@ namespace WpfApplication1
             
             //initiate data
             List<ChartData> dataSource = new List<ChartData>();
-            // PointData holds path markup for each point's marker; the 21 and 11 points share one
-            // shape, the 31 point a rectangle.
+            // PointData holds path markup for each point's marker; the first and third points share
+            // one shape, the second and fourth a rectangle.
             dataSource.Add(new ChartData() { YValue = 21, PointData = "F1 M 6.5,3.5 L 3.5,0.5 0.5,3.5 3.5,6.5 0.5,9.5 3.5,12.5 6.5,9.5 9.5,12.5 12.5,9.5 9.5,6.5 12.5,3.5 9.5,0.5 6.5,3.5 Z" });
             dataSource.Add(new ChartData() { YValue = 31, PointData = "M0.5,0.5 L11.5,0.5 L11.5,13.5 L0.5,13.5 z" });
             dataSource.Add(new ChartData() { YValue = 11, PointData = "F1 M 6.5,3.5 L 3.5,0.5 0.5,3.5 3.5,6.5 0.5,9.5 3.5,12.5 6.5,9.5 9.5,12.5 12.5,9.5 9.5,6.5 12.5,3.5 9.5,0.5 6.5,3.5 Z" });
